@@ -1,0 +1,1 @@
+CREATE TABLE Tournaments(Id INTEGER PRIMARY KEY, Name nvarchar, Address nvarchar);
